@@ -1,0 +1,6 @@
+namespace LicenseDLL
+{
+    public class Class1
+    {
+    }
+}

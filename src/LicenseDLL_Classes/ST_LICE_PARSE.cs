@@ -1,0 +1,121 @@
+using LicenseDLL_Classes;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace LicenseDLL_Classes
+{
+    public class ST_LICE_PARSE
+    {
+        public Dictionary<string, ST_LIC_INFO> m_ListST_LIC_INFO = new Dictionary<string, ST_LIC_INFO>();
+        public ST_LICE_PARSE()
+        {
+
+        }
+
+        public void ParsLic(string strLicString)
+        {
+
+            strLicString = strLicString.Replace('\t', ' ');
+            strLicString = strLicString.Replace("  ", " ");
+            strLicString = strLicString.Replace("  ", " ");
+            strLicString = strLicString.Replace("  ", " ");
+            strLicString = strLicString.Replace("  ", " ");
+
+            string[] strLicLine1 = strLicString.Split('\n').ToArray();
+
+            for (int i = 0; i < strLicLine1.Length; i++)
+            {
+                string str1Yr = "";
+                string str2Yr = "";
+                string strUnlimited = "";
+                int yLastIndex = strLicLine1[i].LastIndexOf(' ');
+                if (yLastIndex > 0)
+                {
+                    strUnlimited = strLicLine1[i].Substring(yLastIndex);
+                    strLicLine1[i] = strLicLine1[i].Substring(0, yLastIndex);
+                    strLicLine1[i].Trim();
+
+                    yLastIndex = strLicLine1[i].LastIndexOf(' ');
+                    if (yLastIndex > 0)
+                    {
+
+                        str2Yr = strLicLine1[i].Substring(yLastIndex);
+                        strLicLine1[i] = strLicLine1[i].Substring(0, yLastIndex);
+                        strLicLine1[i] = strLicLine1[i].Trim();
+
+                        yLastIndex = strLicLine1[i].LastIndexOf(' ');
+
+                        if (yLastIndex > 0)
+                        {
+
+                            str1Yr = strLicLine1[i].Substring(yLastIndex);
+                            strLicLine1[i] = strLicLine1[i].Substring(0, yLastIndex);
+                            strLicLine1[i] = strLicLine1[i].Trim();
+
+                            yLastIndex = strLicLine1[i].LastIndexOf('-');
+                            if (yLastIndex > 0)
+                            {
+                                string strkey = strLicLine1[i].Substring(yLastIndex + 1);
+                                strkey = strkey.Trim();
+                                str1Yr = str1Yr.Trim();
+                                str2Yr = str2Yr.Trim();
+                                strUnlimited = strUnlimited.Trim();
+
+                                ST_LIC_INFO tST_LIC_INFO = new ST_LIC_INFO();
+                                tST_LIC_INFO.str1Yr = str1Yr;
+                                tST_LIC_INFO.str2Yr = str2Yr;
+                                tST_LIC_INFO.strUnlimited = strUnlimited;
+
+                                m_ListST_LIC_INFO.Add(strkey, tST_LIC_INFO);
+                            }
+
+                        }
+                    }
+                }
+            }
+        }
+
+        public string GetCodeFor(string strLicType, string strnumberOfYear)
+        {
+
+            LicenseDLL.CLicenseForm tCLicenseForm = new LicenseDLL.CLicenseForm();
+
+            if (m_ListST_LIC_INFO != null && m_ListST_LIC_INFO.Count != 0)
+            {
+                foreach (var item in m_ListST_LIC_INFO)
+                {
+                    ///Compare
+                    if (tCLicenseForm.CompairProduct(strLicType, item.Key))
+                    {
+                        if (tCLicenseForm.CompairProduct(strnumberOfYear, "1 Year"))
+                        {
+                            return item.Value.str1Yr;
+                        }
+                        else if (tCLicenseForm.CompairProduct(strnumberOfYear, "2 Year"))
+                        {
+                            return item.Value.str2Yr;
+                        }
+                        else if (tCLicenseForm.CompairProduct(strnumberOfYear, "Unlimited"))
+                        {
+                            return item.Value.strUnlimited;
+                        }
+                    }
+                }
+            }
+            return "";
+        }
+    }
+
+    public class ST_LIC_INFO
+    {
+        public string str1Yr { get; set; }
+        public string str2Yr { get; set; }
+        public string strUnlimited { get; set; }
+    }
+
+
+
+}
