@@ -1,9 +1,5 @@
-using LicenseDLL_Classes;
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Runtime.ConstrainedExecution;
-using System.Runtime.InteropServices.ComTypes;
 
 namespace LicenseDLL_Classes
 {
@@ -24,7 +20,7 @@ namespace LicenseDLL_Classes
             strLicString = strLicString.Replace("  ", " ");
             strLicString = strLicString.Replace("  ", " ");
 
-            string[] strLicLine1 = strLicString.Split('\n').ToArray();
+            string[] strLicLine1 = strLicString.Split('\n');
 
             for (int i = 0; i < strLicLine1.Length; i++)
             {
