@@ -20,41 +20,41 @@ namespace LicenseDLL_Classes
             strLicString = strLicString.Replace("  ", " ");
             strLicString = strLicString.Replace("  ", " ");
 
-            string[] strLicLine1 = strLicString.Split('\n');
+            string[] strLicLines = strLicString.Split('\n');
 
-            for (int i = 0; i < strLicLine1.Length; i++)
+            for (int i = 0; i < strLicLines.Length; i++)
             {
                 string str1Yr = "";
                 string str2Yr = "";
                 string strUnlimited = "";
-                int yLastIndex = strLicLine1[i].LastIndexOf(' ');
+                int yLastIndex = strLicLines[i].LastIndexOf(' ');
                 if (yLastIndex > 0)
                 {
-                    strUnlimited = strLicLine1[i].Substring(yLastIndex);
-                    strLicLine1[i] = strLicLine1[i].Substring(0, yLastIndex);
-                    strLicLine1[i].Trim();
+                    strUnlimited = strLicLines[i].Substring(yLastIndex);
+                    strLicLines[i] = strLicLines[i].Substring(0, yLastIndex);
+                    strLicLines[i].Trim();
 
-                    yLastIndex = strLicLine1[i].LastIndexOf(' ');
+                    yLastIndex = strLicLines[i].LastIndexOf(' ');
                     if (yLastIndex > 0)
                     {
 
-                        str2Yr = strLicLine1[i].Substring(yLastIndex);
-                        strLicLine1[i] = strLicLine1[i].Substring(0, yLastIndex);
-                        strLicLine1[i] = strLicLine1[i].Trim();
+                        str2Yr = strLicLines[i].Substring(yLastIndex);
+                        strLicLines[i] = strLicLines[i].Substring(0, yLastIndex);
+                        strLicLines[i] = strLicLines[i].Trim();
 
-                        yLastIndex = strLicLine1[i].LastIndexOf(' ');
+                        yLastIndex = strLicLines[i].LastIndexOf(' ');
 
                         if (yLastIndex > 0)
                         {
 
-                            str1Yr = strLicLine1[i].Substring(yLastIndex);
-                            strLicLine1[i] = strLicLine1[i].Substring(0, yLastIndex);
-                            strLicLine1[i] = strLicLine1[i].Trim();
+                            str1Yr = strLicLines[i].Substring(yLastIndex);
+                            strLicLines[i] = strLicLines[i].Substring(0, yLastIndex);
+                            strLicLines[i] = strLicLines[i].Trim();
 
-                            yLastIndex = strLicLine1[i].LastIndexOf('-');
+                            yLastIndex = strLicLines[i].LastIndexOf('-');
                             if (yLastIndex > 0)
                             {
-                                string strkey = strLicLine1[i].Substring(yLastIndex + 1);
+                                string strkey = strLicLines[i].Substring(yLastIndex + 1);
                                 strkey = strkey.Trim();
                                 str1Yr = str1Yr.Trim();
                                 str2Yr = str2Yr.Trim();
